@@ -19,6 +19,9 @@ namespace csetaddhmccu_
     /// </summary>
     public class csetaddhmccuccmain : IILBO, IContext, IIlboCallOut
     {
+        // The context values set through SetContextValue, by name.
+        private Hashtable htContextValues = new Hashtable();
+
         #region "IILBO Members"
 
         /// <summary>
@@ -244,12 +247,13 @@ namespace csetaddhmccu_
         }
 
         /// <summary>
-        /// The value is not kept, so a later GetContextValue does not return it.
+        /// The value is kept under sContextName, so a later GetContextValue returns it.
         /// </summary>
         public void SetContextValue(string sContextName, object sContextValue)
         {
             try
             {
+                htContextValues[sContextName] = sContextValue;
             }
             catch (Exception eX)
             {
@@ -259,13 +263,13 @@ namespace csetaddhmccu_
         }
 
         /// <summary>
-        /// This returns true for any context name, not a stored value.
+        /// This returns the value kept under sContextName, or null for a name never set.
         /// </summary>
         public object GetContextValue(string sContextName)
         {
             try
             {
-                return true;
+                return htContextValues[sContextName];
             }
             catch (Exception eX)
             {
@@ -970,7 +974,7 @@ namespace csetaddhmccu_
         }
 
         /// <summary>
-        /// These stages return null, while the IILBO GetContextValue returns true.
+        /// These stages return null.
         /// </summary>
         public object GetContextValue_Start(ref string sContextName, ref Hashtable htContextItems)
         {
