@@ -14,8 +14,8 @@ namespace csetaddhmccu_
     /// <summary>
     /// The platform calls this screen hook at each stage of loading, showing, updating and running
     /// tasks. The IILBO members answer the screen's own calls. The callout members are the Start,
-    /// After, End and ErrHdlr stages around each of those calls. Every member returns a neutral
-    /// value, so default behaviour continues.
+    /// After, End and ErrHdlr stages around each of those calls. Context values are kept by name;
+    /// every other member returns a neutral value, so default behaviour continues.
     /// </summary>
     public class csetaddhmccuccmain : IILBO, IContext, IIlboCallOut
     {
